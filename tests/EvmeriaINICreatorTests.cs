@@ -43,11 +43,10 @@ namespace Evmeria.ini.Creator.Tests
             Directory.Delete(driveC, true);
         }
 
-        private EvmeriaINICreator Open()
+        private void Open()
         {
             form = new EvmeriaINICreator();
             form.Show();
-            return form;
         }
 
         private TextBox Box(string name)
