@@ -30,48 +30,65 @@ namespace Evmeria.ini.Creator
                 int a = 0;
                 string text;
                 System.IO.StreamReader file = new System.IO.StreamReader(@"C:\EvmeriaShared\SelvoTo\Evmeria.ini");
-                while ((text = file.ReadLine()) != null)
+                try
                 {
-                #region Read Ini
-
-                    switch (a)
+                    while ((text = file.ReadLine()) != null)
                     {
-                        case 1:
-                            {
-                                //Read Practice Code
-                                txtPracticeCode.Text = text.Replace("Practice Code=", "");
-                                break;
-                            }
-                        case 2:
-                            {
-                                //Read Practice Name
-                               txtPracticeName.Text = text.Replace("Practice Name=", "");
-                               break;
-                            }
-                        case 3:
-                            {
-                                //Read Practice Address
-                                List<string> ads = new List<string>();
-                                // The address line must hold six comma-separated fields, as
-                                // saveToIniFile writes them: five address fields, then the
-                                // postcode. Address2 to Address5 are loaded even though only
-                                // Address1 and the postcode sit in the group box.
-                                text = text.Replace("Practice Address=", "");
-                                ads = text.Split(delimiterChars).ToList();
-                                txtPracticeAddress1.Text = ads[0].ToString();
-                                txtPracticeAddress2.Text = ads[1].ToString();
-                                txtPracticeAddress3.Text = ads[2].ToString();
-                                txtPracticeAddress4.Text = ads[3].ToString();
-                                txtPracticeAddress5.Text = ads[4].ToString();
-                                txtPracticePostcode.Text = ads[5].ToString();
-                                break;
-                            }
-                    }
-                    a = a + 1;
-                #endregion
-                }
+                    #region Read Ini
 
-                file.Close();
+                        switch (a)
+                        {
+                            case 1:
+                                {
+                                    //Read Practice Code
+                                    txtPracticeCode.Text = text.Replace("Practice Code=", "");
+                                    break;
+                                }
+                            case 2:
+                                {
+                                    //Read Practice Name
+                                   txtPracticeName.Text = text.Replace("Practice Name=", "");
+                                   break;
+                                }
+                            case 3:
+                                {
+                                    //Read Practice Address
+                                    List<string> ads = new List<string>();
+                                    // The address line holds six comma-separated fields, as
+                                    // saveToIniFile writes them: five address fields, then the
+                                    // postcode. Address2 to Address5 are loaded even though only
+                                    // Address1 and the postcode sit in the group box.
+                                    text = text.Replace("Practice Address=", "");
+                                    ads = text.Split(delimiterChars).ToList();
+                                    // A comma typed in the street splits it: join the extra
+                                    // fields back into Address1. Fields missing from a shorter
+                                    // line stay empty.
+                                    while (ads.Count > 6)
+                                    {
+                                        ads[0] = ads[0] + "," + ads[1];
+                                        ads.RemoveAt(1);
+                                    }
+                                    while (ads.Count < 6)
+                                    {
+                                        ads.Add(string.Empty);
+                                    }
+                                    txtPracticeAddress1.Text = ads[0].ToString();
+                                    txtPracticeAddress2.Text = ads[1].ToString();
+                                    txtPracticeAddress3.Text = ads[2].ToString();
+                                    txtPracticeAddress4.Text = ads[3].ToString();
+                                    txtPracticeAddress5.Text = ads[4].ToString();
+                                    txtPracticePostcode.Text = ads[5].ToString();
+                                    break;
+                                }
+                        }
+                        a = a + 1;
+                    #endregion
+                    }
+                }
+                finally
+                {
+                    file.Close();
+                }
             }
 
         }

@@ -115,17 +115,19 @@ namespace Evmeria.ini.Creator.Tests
             Assert.AreEqual("Example: X12345", Box("txtPracticeCode").Text);
         }
 
-        [Test]
-        public void OpenReadsBackTheSavedFile()
+        [TestCase("Mill Lane,Upton,,,Kent,CT1 1AA", "Mill Lane", "Upton", "", "", "Kent", "CT1 1AA")]
+        [TestCase("Unit 4, Mill Lane,Upton,,,Kent,CT1 1AA", "Unit 4, Mill Lane", "Upton", "", "", "Kent", "CT1 1AA")]
+        [TestCase("Mill Lane", "Mill Lane", "", "", "", "", "")]
+        public void OpenReadsBackTheSavedFile(string address, params string[] fields)
         {
             Directory.CreateDirectory(IniFolder);
-            File.WriteAllLines(IniFile, Saved);
+            File.WriteAllLines(IniFile, new[] { Saved[0], Saved[1], Saved[2], "Practice Address=" + address });
 
             Open();
 
             Assert.AreEqual("B54321", Box("txtPracticeCode").Text);
             Assert.AreEqual("Old Surgery", Box("txtPracticeName").Text);
-            Assert.AreEqual(new[] { "Mill Lane", "Upton", "", "", "Kent", "CT1 1AA" },
+            Assert.AreEqual(fields,
                 new[] { "txtPracticeAddress1", "txtPracticeAddress2", "txtPracticeAddress3", "txtPracticeAddress4", "txtPracticeAddress5", "txtPracticePostcode" }.Select(Box).Select(b => b.Text).ToArray());
         }
 
