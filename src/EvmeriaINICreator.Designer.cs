@@ -37,7 +37,7 @@ namespace Evmeria.ini.Creator
             this.txtPracticeAddress1 = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.txtPracticeName = new System.Windows.Forms.TextBox();
-            this.lblApiTimeout = new System.Windows.Forms.Label();
+            this.lblPracticeName = new System.Windows.Forms.Label();
             this.txtPracticeAddress5 = new System.Windows.Forms.TextBox();
             this.txtPracticeAddress4 = new System.Windows.Forms.TextBox();
             this.txtPracticeAddress3 = new System.Windows.Forms.TextBox();
@@ -75,7 +75,7 @@ namespace Evmeria.ini.Creator
             this.grpPractice.Controls.Add(this.txtPracticeAddress1);
             this.grpPractice.Controls.Add(this.label3);
             this.grpPractice.Controls.Add(this.txtPracticeName);
-            this.grpPractice.Controls.Add(this.lblApiTimeout);
+            this.grpPractice.Controls.Add(this.lblPracticeName);
             this.grpPractice.Controls.Add(this.txtPracticeCode);
             this.grpPractice.Controls.Add(this.lblPracticeCode);
             this.grpPractice.Location = new System.Drawing.Point(12, 12);
@@ -127,14 +127,14 @@ namespace Evmeria.ini.Creator
             this.txtPracticeName.Size = new System.Drawing.Size(157, 20);
             this.txtPracticeName.TabIndex = 2;
             // 
-            // lblApiTimeout
+            // lblPracticeName
             // 
-            this.lblApiTimeout.AutoSize = true;
-            this.lblApiTimeout.Location = new System.Drawing.Point(6, 53);
-            this.lblApiTimeout.Name = "lblApiTimeout";
-            this.lblApiTimeout.Size = new System.Drawing.Size(77, 13);
-            this.lblApiTimeout.TabIndex = 3;
-            this.lblApiTimeout.Text = "Practice Name";
+            this.lblPracticeName.AutoSize = true;
+            this.lblPracticeName.Location = new System.Drawing.Point(6, 53);
+            this.lblPracticeName.Name = "lblPracticeName";
+            this.lblPracticeName.Size = new System.Drawing.Size(77, 13);
+            this.lblPracticeName.TabIndex = 3;
+            this.lblPracticeName.Text = "Practice Name";
             // 
             // txtPracticeAddress5
             // 
@@ -177,7 +177,7 @@ namespace Evmeria.ini.Creator
             this.btnSave.TabIndex = 6;
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.btnLogin_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // cancelButton
             // 
@@ -233,7 +233,7 @@ namespace Evmeria.ini.Creator
         private System.Windows.Forms.Label lblPracticeCode;
         private System.Windows.Forms.GroupBox grpPractice;
         private System.Windows.Forms.TextBox txtPracticeName;
-        private System.Windows.Forms.Label lblApiTimeout;
+        private System.Windows.Forms.Label lblPracticeName;
         private System.Windows.Forms.TextBox txtPracticeAddress1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button btnSave;

@@ -97,7 +97,7 @@ namespace Evmeria.ini.Creator
             InitializeComponent();
         }
 
-        private void btnLogin_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             bool result = false;
             // Only the trimmed text is checked for emptiness. The length and letter checks below
