@@ -32,10 +32,10 @@ namespace Evmeria.ini.Creator
             this.txtPracticeCode = new System.Windows.Forms.TextBox();
             this.lblPracticeCode = new System.Windows.Forms.Label();
             this.grpPractice = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblPostcode = new System.Windows.Forms.Label();
             this.txtPracticePostcode = new System.Windows.Forms.TextBox();
             this.txtPracticeAddress1 = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblStreetName = new System.Windows.Forms.Label();
             this.txtPracticeName = new System.Windows.Forms.TextBox();
             this.lblPracticeName = new System.Windows.Forms.Label();
             this.txtPracticeAddress5 = new System.Windows.Forms.TextBox();
@@ -44,9 +44,9 @@ namespace Evmeria.ini.Creator
             this.txtPracticeAddress2 = new System.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picCodeHelp = new System.Windows.Forms.PictureBox();
             this.grpPractice.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picCodeHelp)).BeginInit();
             this.SuspendLayout();
             // 
             // txtPracticeCode
@@ -69,11 +69,11 @@ namespace Evmeria.ini.Creator
             // 
             // grpPractice
             // 
-            this.grpPractice.Controls.Add(this.pictureBox1);
-            this.grpPractice.Controls.Add(this.label1);
+            this.grpPractice.Controls.Add(this.picCodeHelp);
+            this.grpPractice.Controls.Add(this.lblPostcode);
             this.grpPractice.Controls.Add(this.txtPracticePostcode);
             this.grpPractice.Controls.Add(this.txtPracticeAddress1);
-            this.grpPractice.Controls.Add(this.label3);
+            this.grpPractice.Controls.Add(this.lblStreetName);
             this.grpPractice.Controls.Add(this.txtPracticeName);
             this.grpPractice.Controls.Add(this.lblPracticeName);
             this.grpPractice.Controls.Add(this.txtPracticeCode);
@@ -85,14 +85,14 @@ namespace Evmeria.ini.Creator
             this.grpPractice.TabStop = false;
             this.grpPractice.Text = "Practice Details";
             // 
-            // label1
+            // lblPostcode
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(6, 105);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(52, 13);
-            this.label1.TabIndex = 18;
-            this.label1.Text = "Postcode";
+            this.lblPostcode.AutoSize = true;
+            this.lblPostcode.Location = new System.Drawing.Point(6, 105);
+            this.lblPostcode.Name = "lblPostcode";
+            this.lblPostcode.Size = new System.Drawing.Size(52, 13);
+            this.lblPostcode.TabIndex = 18;
+            this.lblPostcode.Text = "Postcode";
             // 
             // txtPracticePostcode
             // 
@@ -110,14 +110,14 @@ namespace Evmeria.ini.Creator
             this.txtPracticeAddress1.Size = new System.Drawing.Size(157, 20);
             this.txtPracticeAddress1.TabIndex = 10;
             // 
-            // label3
+            // lblStreetName
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(6, 79);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(66, 13);
-            this.label3.TabIndex = 11;
-            this.label3.Text = "Street Name";
+            this.lblStreetName.AutoSize = true;
+            this.lblStreetName.Location = new System.Drawing.Point(6, 79);
+            this.lblStreetName.Name = "lblStreetName";
+            this.lblStreetName.Size = new System.Drawing.Size(66, 13);
+            this.lblStreetName.TabIndex = 11;
+            this.lblStreetName.Text = "Street Name";
             // 
             // txtPracticeName
             // 
@@ -189,16 +189,16 @@ namespace Evmeria.ini.Creator
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
-            // pictureBox1
+            // picCodeHelp
             // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(281, 21);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(22, 23);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 19;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.picCodeHelp.Image = ((System.Drawing.Image)(resources.GetObject("picCodeHelp.Image")));
+            this.picCodeHelp.Location = new System.Drawing.Point(281, 21);
+            this.picCodeHelp.Name = "picCodeHelp";
+            this.picCodeHelp.Size = new System.Drawing.Size(22, 23);
+            this.picCodeHelp.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.picCodeHelp.TabIndex = 19;
+            this.picCodeHelp.TabStop = false;
+            this.picCodeHelp.Click += new System.EventHandler(this.picCodeHelp_Click);
             // 
             // EvmeriaINICreator
             // 
@@ -223,7 +223,7 @@ namespace Evmeria.ini.Creator
             this.TopMost = true;
             this.grpPractice.ResumeLayout(false);
             this.grpPractice.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picCodeHelp)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -235,15 +235,15 @@ namespace Evmeria.ini.Creator
         private System.Windows.Forms.TextBox txtPracticeName;
         private System.Windows.Forms.Label lblPracticeName;
         private System.Windows.Forms.TextBox txtPracticeAddress1;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblStreetName;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.TextBox txtPracticeAddress2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblPostcode;
         private System.Windows.Forms.TextBox txtPracticePostcode;
         private System.Windows.Forms.TextBox txtPracticeAddress5;
         private System.Windows.Forms.TextBox txtPracticeAddress4;
         private System.Windows.Forms.TextBox txtPracticeAddress3;
         private System.Windows.Forms.Button cancelButton;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox picCodeHelp;
     }
 }

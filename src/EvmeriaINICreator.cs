@@ -243,7 +243,7 @@ namespace Evmeria.ini.Creator
         /// <summary>
         /// Explains the code format and why the format warning may be overridden.
         /// </summary>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void picCodeHelp_Click(object sender, EventArgs e)
         {
             MessageBox.Show("The Practice National Code should be one letter followed by five numbers." + System.Environment.NewLine + "For example: A12345" + System.Environment.NewLine + System.Environment.NewLine + "This should not be confused with your Clinical System reference number or CDB number." + System.Environment.NewLine + System.Environment.NewLine + "In some circumstances, an Out of Hours Practice for example, the National Code may not be in this format. Therefore, you will need to ignore the warning and save your practice details." + System.Environment.NewLine + System.Environment.NewLine + "If you are unsure, it is advised that you contact the Practice Manager or Northbridge Health Software on 01632 960 123.", "Practice National Code", MessageBoxButtons.OK);
         }

@@ -108,7 +108,7 @@ namespace Evmeria.ini.Creator.Tests
 
             Assert.AreEqual("Practice Details", form.Text);
             Assert.IsTrue(form.Visible);
-            foreach (string name in new[] { "txtPracticeName", "txtPracticeAddress1", "txtPracticePostcode", "btnSave", "cancelButton", "pictureBox1" })
+            foreach (string name in new[] { "txtPracticeName", "txtPracticeAddress1", "txtPracticePostcode", "btnSave", "cancelButton", "picCodeHelp" })
             {
                 Assert.AreEqual(1, form.Controls.Find(name, true).Length, name);
             }
@@ -205,7 +205,7 @@ namespace Evmeria.ini.Creator.Tests
         public void HelpPictureExplainsTheCode()
         {
             Open();
-            Control picture = form.Controls.Find("pictureBox1", true)[0];
+            Control picture = form.Controls.Find("picCodeHelp", true)[0];
             MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
             Assert.AreEqual(new[] { "Practice National Code" }, Answer(() => onClick.Invoke(picture, new object[] { EventArgs.Empty }), DialogResult.OK));
