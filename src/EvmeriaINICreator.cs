@@ -27,7 +27,7 @@ namespace Evmeria.ini.Creator
             {
                 char[] delimiterChars = { ',' };
 
-                int a = 0;
+                int lineIndex = 0;
                 string text;
                 System.IO.StreamReader file = new System.IO.StreamReader(@"C:\EvmeriaShared\SelvoTo\Evmeria.ini");
                 try
@@ -36,7 +36,7 @@ namespace Evmeria.ini.Creator
                     {
                     #region Read Ini
 
-                        switch (a)
+                        switch (lineIndex)
                         {
                             case 1:
                                 {
@@ -81,7 +81,7 @@ namespace Evmeria.ini.Creator
                                     break;
                                 }
                         }
-                        a = a + 1;
+                        lineIndex = lineIndex + 1;
                     #endregion
                     }
                 }
