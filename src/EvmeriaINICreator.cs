@@ -228,7 +228,7 @@ namespace Evmeria.ini.Creator
                 finally
                 {
                     if (outputFile != null)
-                        ((IDisposable)outputFile).Dispose();
+                        outputFile.Dispose();
                 }
             }
         }
